@@ -1,0 +1,34 @@
+using UnityEngine;
+
+public class choose_amo : MonoBehaviour 
+{
+	
+	//text
+	public UnityEngine.UI.Text coin;
+
+	// Use this for initialization
+	void Start () 
+	{
+		int total_coin;
+
+		// GetInt returns 0 for a missing key, so the label shows 0 until the key is stored.
+		total_coin = PlayerPrefs.GetInt("total_conin");
+
+		coin.text = "" + total_coin;
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+	
+	}
+
+
+	public void close_bt()
+	{
+		Application.LoadLevel("select_cat");
+	}
+
+
+
+}
