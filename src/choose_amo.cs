@@ -12,7 +12,7 @@ public class choose_amo : MonoBehaviour
 		int total_coin;
 
 		// GetInt returns 0 for a missing key, so the label shows 0 until the key is stored.
-		total_coin = PlayerPrefs.GetInt("total_conin");
+		total_coin = PlayerPrefs.GetInt("totalcoin");
 
 		coin.text = "" + total_coin;
 	}

@@ -696,11 +696,10 @@ public class spawnEnemy : MonoBehaviour {
 			Vector3 pos3=new Vector3 (-21.88f,2.39f,20.7f);
 			Instantiate (Resources.Load("track_map2"), pos3, Quaternion.identity);
 			track_Ani.Play ("track_map2");
-			// From Level7 on, map 2 also spawns "military_top". Its clip is requested on track_Ani
-			// as well, not on miliry_Ani.
+			// From Level7 on, map 2 also spawns "military_top" and plays its clip on miliry_Ani.
 			Vector3 pos10=new Vector3 (-19.1f,1.6f,51.3f);
 			Instantiate (Resources.Load("military_top"), pos10, Quaternion.identity);
-			track_Ani.Play ("militry_animation");
+			miliry_Ani.Play ("militry_animation");
 		}
 	}
 	public void Level8(){
@@ -750,7 +749,7 @@ public class spawnEnemy : MonoBehaviour {
 		track_Ani.Play ("track_map2");
 		Vector3 pos10=new Vector3 (-19.1f,1.6f,51.3f);
 		Instantiate (Resources.Load("military_top"), pos10, Quaternion.identity);
-		track_Ani.Play ("militry_animation");
+		miliry_Ani.Play ("militry_animation");
 	}
 }
 	public void Level9(){
@@ -800,7 +799,7 @@ public class spawnEnemy : MonoBehaviour {
 			track_Ani.Play ("track_map2");
 			Vector3 pos10=new Vector3 (-19.1f,1.6f,51.3f);
 			Instantiate (Resources.Load("military_top"), pos10, Quaternion.identity);
-			track_Ani.Play ("militry_animation");
+			miliry_Ani.Play ("militry_animation");
 		}}
 	public void Level10(){
 		if (PlayerPrefs.GetInt ("map") == 1) {
@@ -846,7 +845,7 @@ public class spawnEnemy : MonoBehaviour {
 			track_Ani.Play ("track_map2");
 			Vector3 pos10=new Vector3 (-19.1f,1.6f,51.3f);
 			Instantiate (Resources.Load("military_top"), pos10, Quaternion.identity);
-			track_Ani.Play ("militry_animation");
+			miliry_Ani.Play ("militry_animation");
 		}
 	}
 	public void Level11(){
@@ -897,7 +896,7 @@ public class spawnEnemy : MonoBehaviour {
 			track_Ani.Play ("track_map2");
 			Vector3 pos10=new Vector3 (-19.1f,1.6f,51.3f);
 			Instantiate (Resources.Load("military_top"), pos10, Quaternion.identity);
-			track_Ani.Play ("militry_animation");
+			miliry_Ani.Play ("militry_animation");
 		}
 	}
 	public void Level12(){
@@ -944,7 +943,7 @@ public class spawnEnemy : MonoBehaviour {
 			track_Ani.Play ("track_map2");
 			Vector3 pos10=new Vector3 (-19.1f,1.6f,51.3f);
 			Instantiate (Resources.Load("military_top"), pos10, Quaternion.identity);
-			track_Ani.Play ("militry_animation");
+			miliry_Ani.Play ("militry_animation");
 		}	
 	}
 	public void Level13(){
@@ -992,7 +991,7 @@ public class spawnEnemy : MonoBehaviour {
 			track_Ani.Play ("track_map2");
 			Vector3 pos10=new Vector3 (-19.1f,1.6f,51.3f);
 			Instantiate (Resources.Load("military_top"), pos10, Quaternion.identity);
-			track_Ani.Play ("militry_animation");	
+			miliry_Ani.Play ("militry_animation");	
 		}
 	}
 	public void Level14(){
@@ -1043,7 +1042,7 @@ public class spawnEnemy : MonoBehaviour {
 			track_Ani.Play ("track_map2");
 			Vector3 pos10=new Vector3 (-19.1f,1.6f,51.3f);
 			Instantiate (Resources.Load("military_top"), pos10, Quaternion.identity);
-			track_Ani.Play ("militry_animation");	
+			miliry_Ani.Play ("militry_animation");	
 		}
 	}
 	public void Level15(){
@@ -1093,7 +1092,7 @@ public class spawnEnemy : MonoBehaviour {
 		track_Ani.Play ("track_map2");
 		Vector3 pos10=new Vector3 (-19.1f,1.6f,51.3f);
 		Instantiate (Resources.Load("military_top"), pos10, Quaternion.identity);
-		track_Ani.Play ("militry_animation");	
+		miliry_Ani.Play ("militry_animation");	
 		}
 	}
 	public void Level16(){
@@ -1144,7 +1143,7 @@ public class spawnEnemy : MonoBehaviour {
 		track_Ani.Play ("track_map2");
 		Vector3 pos10=new Vector3 (-19.1f,1.6f,51.3f);
 		Instantiate (Resources.Load("military_top"), pos10, Quaternion.identity);
-		track_Ani.Play ("militry_animation");	
+		miliry_Ani.Play ("militry_animation");	
 		}
 	}
 	public void Level17(){
@@ -1195,7 +1194,7 @@ public class spawnEnemy : MonoBehaviour {
 		track_Ani.Play ("track_map2");
 		Vector3 pos10=new Vector3 (-19.1f,1.6f,51.3f);
 		Instantiate (Resources.Load("military_top"), pos10, Quaternion.identity);
-		track_Ani.Play ("militry_animation");	
+		miliry_Ani.Play ("militry_animation");	
 	}
 	}
 	public void Level18(){
@@ -1247,7 +1246,7 @@ public class spawnEnemy : MonoBehaviour {
 		track_Ani.Play ("track_map2");
 		Vector3 pos10=new Vector3 (-19.1f,1.6f,51.3f);
 		Instantiate (Resources.Load("military_top"), pos10, Quaternion.identity);
-		track_Ani.Play ("militry_animation");	
+		miliry_Ani.Play ("militry_animation");	
 		}
 	}
 	public void Level19(){
@@ -1304,7 +1303,7 @@ public class spawnEnemy : MonoBehaviour {
 		track_Ani.Play ("track_map2");
 		Vector3 pos10=new Vector3 (-19.1f,1.6f,51.3f);
 		Instantiate (Resources.Load("military_top"), pos10, Quaternion.identity);
-		track_Ani.Play ("militry_animation");	
+		miliry_Ani.Play ("militry_animation");	
 	}
 	}
 	public void Level20(){
@@ -1361,7 +1360,7 @@ public class spawnEnemy : MonoBehaviour {
 			track_Ani.Play ("track_map2");
 			Vector3 pos10=new Vector3 (-19.1f,1.6f,51.3f);
 			Instantiate (Resources.Load("military_top"), pos10, Quaternion.identity);
-			track_Ani.Play ("militry_animation");	
+			miliry_Ani.Play ("militry_animation");	
 		}
 	}
 	/// <summary>

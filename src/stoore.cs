@@ -6,8 +6,7 @@ public class stoore : MonoBehaviour {
 	public Text coin;
 	// Use this for initialization
 	void Start () {
-		// Reads "total_conin", a different key from the "totalcoin" the other scripts write.
-		int point=PlayerPrefs.GetInt("total_conin");
+		int point=PlayerPrefs.GetInt("totalcoin");
 		coin.text=string.Empty+point.ToString();
 	}
 	

@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class choose_map : MonoBehaviour {
+
+	public void map1_bt(){
+		button_sound ();
+		PlayerPrefs.SetInt ("map", 1);
+		Application.LoadLevel ("choose_level");
+	}
+	public void map2_bt(){
+		button_sound ();
+		PlayerPrefs.SetInt ("map", 2);
+		Application.LoadLevel ("choose_level");
+	}
+	public void button_sound(){
+		GameObject goo = GameObject.Find ("foresound");
+		ForSound Script = goo.GetComponent<ForSound> ();
+		Script.button_click ();
+	}
+}
