@@ -52,8 +52,8 @@ public class Runbullet : MonoBehaviour
 		if(PlayerPrefs.GetInt("swapgun")== 1 && Physics.Raycast(transform.position, direction, out hit, 1000))
 		{
 		
-		// Locking is tried only outside the rocket cooldown. During the cooldown the scope shows
-		// scope1.
+		// Locking is tried only outside the rocket cooldown. A hit on anything not tagged target
+		// shows scope1.
 		if(FireTime == 0)
 		{
 			if(hit.collider.gameObject.tag == "target")
@@ -67,13 +67,13 @@ public class Runbullet : MonoBehaviour
 					// timer to finish clears locked1.
 					StartCoroutine("waitfortar");
 			}
-		}	
 			else 
 			{
 			scope.texture = scope1;
 			Debug.DrawRay(transform.position, direction*10000, Color.green  );
 
 			}
+		}	
 		}
 		secondgun();
 
