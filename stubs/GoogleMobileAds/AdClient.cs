@@ -11,7 +11,6 @@ namespace GoogleMobileAds.Common
 		public static readonly List<AdClient> made = new List<AdClient>();
 
 		public string adUnitId;
-		public AdSize size;
 		public AdPosition position;
 		public bool banner, loaded, shown, destroyed;
 		public int shows;
@@ -21,7 +20,6 @@ namespace GoogleMobileAds.Common
 		public void CreateBannerView(string adUnitId, AdSize adSize, AdPosition position)
 		{
 			this.adUnitId = adUnitId;
-			size = adSize;
 			this.position = position;
 			banner = true;
 		}

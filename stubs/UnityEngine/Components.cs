@@ -9,10 +9,9 @@ namespace UnityEngine
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public float mass = 1;
 
-		// Force over one fixed step of 0.02 s, added to the velocity at once.
-		public void AddForce(Vector3 force) { velocity = velocity + force * (0.02f / mass); }
+		// Force on a mass of 1 over one fixed step of 0.02 s, added to the velocity at once.
+		public void AddForce(Vector3 force) { velocity = velocity + force * 0.02f; }
 
 		public void AddForce(Vector3 force, ForceMode mode) { AddForce(force); }
 
