@@ -16,12 +16,14 @@ public class selectGun : MonoBehaviour {
 	// entries.
 	gun [0].SetActive (true);
 	gun [1].SetActive (false);
+	PlayerPrefs.SetInt ("mygun", 0);
 	}
 
 	public void rocket_bt(){
 	button_sound();
 	gun [0].SetActive (false);
 	gun [1].SetActive (true);
+	PlayerPrefs.SetInt ("mygun", 1);
 	}
 
 	public void button_sound ()

@@ -172,11 +172,10 @@ public class ChoiceTests : Scene
 		ads.showB(); ads.showB_bottom();
 		Host.Run(0.5f);
 		Assert.False(Banner(AdPosition.Top).shown || Banner(AdPosition.Bottom).shown);
-		s.rocket_bt();
-		Assert.True(!s.gun[0].active && s.gun[1].active);
 		s.machine_bt();
 		Assert.True(s.gun[0].active && !s.gun[1].active);
-		PlayerPrefs.SetInt("mygun", 1);
+		s.rocket_bt();
+		Assert.True(!s.gun[0].active && s.gun[1].active);
 		var a = Make<playarea>();
 		a.Gun = new[] { new GameObject("a"), new GameObject("b"), new GameObject("c") };
 		Host.Frame();
