@@ -87,7 +87,7 @@ public class Enemyai : MonoBehaviour
 		ForSound Script = goo.GetComponent<ForSound>();
 		Script.terrist_sound ();
 
-		Quaternion plushRot = Quaternion.Euler (Muzzlepos.transform.rotation.x + 90, Muzzlepos.transform.rotation.y, Muzzlepos.transform.rotation.z);
+		Quaternion plushRot = Quaternion.Euler (Muzzlepos.transform.eulerAngles.x + 90, Muzzlepos.transform.eulerAngles.y, Muzzlepos.transform.eulerAngles.z);
 		GameObject newMuzzleFlash = Instantiate(muzzle, Muzzlepos.transform.position, plushRot) as GameObject;
 		// The integer Random.Range excludes its max, so the index stays within materials. An empty
 		// array leaves no valid index.

@@ -146,7 +146,7 @@ public class Runbullet : MonoBehaviour
 		ForSound Script = goo.GetComponent<ForSound>();
 		Script.rocket_fire_bt ();
 		// Create a new projectile
-		Rigidbody instantiatedProjectile = (Rigidbody)Instantiate(projectile1, transform.position, Quaternion.identity);
+		instantiatedProjectile = (Rigidbody)Instantiate(projectile1, transform.position, Quaternion.identity);
 		// Only an unlocked rocket gets a launch velocity here.
 		if(!locked1)
 		{
@@ -223,6 +223,6 @@ public class Runbullet : MonoBehaviour
 
 	public void tar()
 	{
-		instantiatedProjectile.transform.position = Vector3.MoveTowards (transform.position,target.transform.position ,Time.deltaTime*80);
+		instantiatedProjectile.transform.position = Vector3.MoveTowards (instantiatedProjectile.transform.position,target.transform.position ,Time.deltaTime*80);
 	}
 }

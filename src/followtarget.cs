@@ -21,9 +21,8 @@ public class followtarget : MonoBehaviour {
 				GetComponent<Rigidbody> ().AddForce (-transform.up * 2, ForceMode.Force);
 				transform.rotation = Quaternion.identity;
 
-				// Rotation.y is a quaternion component, in the range -1 to 1, so this test is
-				// always true.
-				if (maincam.transform.rotation.y <= 270) {
+				// The camera's heading, in degrees, picks the way the rocket steps.
+				if (maincam.transform.eulerAngles.y <= 270) {
 					transform.Translate (-Vector3.forward * 0.05f);
 				} else {
 					transform.Translate (Vector3.forward * 0.05f);

@@ -18,8 +18,6 @@ public class rotateobject : MonoBehaviour {
 	private Event e1;
 
 	void Update () {
-		e = Event.current;
-		e1 = Event.current;
 		// Excluded corner zones: a small bottom-left box (1/30 of the screen each way) and a
 		// bottom-right box (1/5 wide, 1/3.5 tall), where drags do not aim.
 		float Width = Screen.width/30f;
@@ -72,8 +70,9 @@ public class rotateobject : MonoBehaviour {
 				}}}
 		
 	}
+	// Event.current is there only during OnGUI; Update reads the last event kept here.
 	void OnGUI(){
-		
-		
+		e = Event.current;
+		e1 = Event.current;
 	}
 }

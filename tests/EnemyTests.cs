@@ -60,6 +60,7 @@ public class EnemyTests : Scene
 		Assert.True(sound.terrist.isPlaying);
 		GameObject f = GameObject.Find("muzzle(Clone)");
 		Assert.Same(t, f.transform.parent);
+		Assert.True(Vector3.Distance(t.forward, f.transform.up) < 0.01f);
 		Assert.Same(ai.materials[0], f.renderer.material);
 		Assert.InRange(GameObject.Find("bullet(Clone)").rigidbody.velocity.x, 39, 60);
 		Host.Run(0.7f);

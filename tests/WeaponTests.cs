@@ -139,6 +139,9 @@ public class WeaponTests : Scene
 		g.fireBullet();
 		var r = GameObject.Find("rocket(Clone)").transform;
 		Assert.Equal(0, r.rigidbody.velocity.sqrMagnitude);
+		g.tar();
+		g.tar();
+		Assert.Equal(Time.deltaTime * 160, Vector3.Distance(r.position, g.transform.position), 3);
 		Host.Run(2);
 		Assert.True(Vector3.Distance(r.position, t.transform.position) < 1);
 		while (Time.time < 9.9f)
@@ -188,7 +191,7 @@ public class WeaponTests : Scene
 	static void Turn(rotateobject v, float fov, float mx, float my, Quaternion want, params Touch[] t)
 	{
 		v.maincamera.fieldOfView = fov;
-		Event.current.mousePosition = new Vector2(mx, my);
+		Host.guiEvent.mousePosition = new Vector2(mx, my);
 		Host.touches = t;
 		v.transform.rotation = Quaternion.identity;
 		Host.Frame();
@@ -202,6 +205,7 @@ public class WeaponTests : Scene
 		var v = Make<rotateobject>("Main Camera");
 		v.maincamera = v.gameObject.AddComponent<Camera>();
 		var mv = new Touch { phase = TouchPhase.Moved, deltaPosition = new Vector2(12, 6) };
+		Host.Frame();
 		Turn(v, 60, 500, 300, Quaternion.Euler(-2.5f, 6, 0), mv);
 		Turn(v, 30, 500, 300, Quaternion.Euler(-.8f, 2, 0), mv);
 		Turn(v, 15, 500, 300, Quaternion.Euler(-.8f, 2, 0), mv);

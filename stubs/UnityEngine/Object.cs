@@ -177,6 +177,21 @@ namespace UnityEngine
 			}
 		}
 
+		// Unity's angles for rotation, each from 0 to 360, in Quaternion.Euler's order (z, then x, then y).
+		public Vector3 eulerAngles
+		{
+			get
+			{
+				Quaternion q = rotation;
+				double x = Math.Asin(Math.Max(-1, Math.Min(1, 2 * (q.w * q.x - q.y * q.z))));
+				double y = Math.Atan2(2 * (q.x * q.z + q.w * q.y), 1 - 2 * (q.x * q.x + q.y * q.y));
+				double z = Math.Atan2(2 * (q.x * q.y + q.w * q.z), 1 - 2 * (q.x * q.x + q.z * q.z));
+				return new Vector3(Degrees(x), Degrees(y), Degrees(z));
+			}
+		}
+
+		static float Degrees(double radians) { return (float)((radians * 180 / Math.PI + 360) % 360); }
+
 		public Vector3 forward { get { return rotation * Vector3.forward; } }
 		public Vector3 right { get { return rotation * new Vector3(1, 0, 0); } }
 		public Vector3 up { get { return rotation * Vector3.up; } }

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine: time, settings, scenes, resources, input and debug drawing.
-// Input, Event.current and Screen hold what the host sets; Application records what is asked.
+// Input, Event.current (during OnGUI) and Screen hold what the host sets; Application records
+// what is asked.
 using System.Collections.Generic;
 
 namespace UnityEngine
@@ -75,7 +76,8 @@ namespace UnityEngine
 
 	public class Event
 	{
-		public static Event current { get; set; } = new Event();
+		// Unity gives the event only while OnGUI runs: the host's Host.guiEvent then, else null.
+		public static Event current { get; internal set; }
 
 		public Vector2 mousePosition { get; set; }
 	}
