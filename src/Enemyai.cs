@@ -83,9 +83,9 @@ public class Enemyai : MonoBehaviour
 		power = Random.Range (2000, 3000);
 
 		// Needs an object named foresound that carries ForSound.
-		GameObject goo = GameObject.Find("foresound"); 
-		ForSound Script = goo.GetComponent<ForSound>();
-		Script.terrist_sound ();
+		GameObject for_sound = GameObject.Find("foresound"); 
+		ForSound sound = for_sound.GetComponent<ForSound>();
+		sound.terrist_sound ();
 
 		Quaternion plushRot = Quaternion.Euler (Muzzlepos.transform.eulerAngles.x + 90, Muzzlepos.transform.eulerAngles.y, Muzzlepos.transform.eulerAngles.z);
 		GameObject newMuzzleFlash = Instantiate(muzzle, Muzzlepos.transform.position, plushRot) as GameObject;

@@ -114,9 +114,9 @@ public class Runbullet : MonoBehaviour
 		machineanim.animation["gun"].speed = 3.0f;
 
 		//for machinegun sound
-		GameObject goo = GameObject.Find("foresound"); 
-		ForSound Script = goo.GetComponent<ForSound>();
-		Script.macinGun_bt ();
+		GameObject for_sound = GameObject.Find("foresound"); 
+		ForSound sound = for_sound.GetComponent<ForSound>();
+		sound.macinGun_bt ();
 
 
 
@@ -142,9 +142,9 @@ public class Runbullet : MonoBehaviour
 		// lasts about 2 real seconds.
 		Time.timeScale = 0.5f;
 		//for rocket sound
-		GameObject goo = GameObject.Find("foresound"); 
-		ForSound Script = goo.GetComponent<ForSound>();
-		Script.rocket_fire_bt ();
+		GameObject for_sound = GameObject.Find("foresound"); 
+		ForSound sound = for_sound.GetComponent<ForSound>();
+		sound.rocket_fire_bt ();
 		// Create a new projectile
 		instantiatedProjectile = (Rigidbody)Instantiate(projectile1, transform.position, Quaternion.identity);
 		// Only an unlocked rocket gets a launch velocity here.

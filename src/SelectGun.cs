@@ -29,8 +29,8 @@ public class selectGun : MonoBehaviour {
 	public void button_sound ()
 	{
 		GameObject for_sound = GameObject.Find ("foresound");
-		ForSound for_ = for_sound.GetComponent<ForSound> ();
-		for_.button_click ();
+		ForSound sound = for_sound.GetComponent<ForSound> ();
+		sound.button_click ();
 	}
 
 	IEnumerator bannerAdd()

@@ -51,9 +51,9 @@ public class air_purchase : MonoBehaviour {
 		}
 	}
 	public void button_sound(){
-		GameObject ai = GameObject.Find ("foresound");
-		ForSound addd = ai.GetComponent<ForSound> ();
-		addd.button_click ();
+		GameObject for_sound = GameObject.Find ("foresound");
+		ForSound sound = for_sound.GetComponent<ForSound> ();
+		sound.button_click ();
 	}
 	/// <summary>
 	/// Store screen hides both banners.

@@ -44,9 +44,9 @@ public class airstrikecsharp : MonoBehaviour {
 		// The int overload of Random.Range excludes 5, so the delay is 1 to 4 seconds.
 		yield return new WaitForSeconds (Random.Range(1,5));
 		if (PlayerPrefs.GetInt ("check_music") == 1) {
-			GameObject goo = GameObject.Find ("foresound");
-			ForSound Script = goo.GetComponent<ForSound> ();
-			Script.airStrike_sound_bt ();
+			GameObject for_sound = GameObject.Find ("foresound");
+			ForSound sound = for_sound.GetComponent<ForSound> ();
+			sound.airStrike_sound_bt ();
 		}
 		planeamo--;
 		Vector3 fwd = transform.TransformDirection (Vector3.forward);

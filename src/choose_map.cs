@@ -13,8 +13,8 @@ public class choose_map : MonoBehaviour {
 		Application.LoadLevel ("choose_level");
 	}
 	public void button_sound(){
-		GameObject goo = GameObject.Find ("foresound");
-		ForSound Script = goo.GetComponent<ForSound> ();
-		Script.button_click ();
+		GameObject for_sound = GameObject.Find ("foresound");
+		ForSound sound = for_sound.GetComponent<ForSound> ();
+		sound.button_click ();
 	}
 }

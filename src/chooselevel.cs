@@ -19,10 +19,10 @@ public class chooselevel : MonoBehaviour
 		if(PlayerPrefs.GetInt("check_music") == 1 )
 		{	
 			
-			GameObject goo = GameObject.Find("foresound"); 
-			ForSound Script = goo.GetComponent<ForSound>();
-			Script.splash_Sound ();
-			Script.playarea_Sound_off ();
+			GameObject for_sound = GameObject.Find("foresound"); 
+			ForSound sound = for_sound.GetComponent<ForSound>();
+			sound.splash_Sound ();
+			sound.playarea_Sound_off ();
 
 		}
 
@@ -545,9 +545,9 @@ public class chooselevel : MonoBehaviour
 	/// </summary>
 	public void button_sound()
 	{
-		GameObject goo = GameObject.Find("foresound"); 
-		ForSound Script = goo.GetComponent<ForSound>();
-		Script.button_click ();
+		GameObject for_sound = GameObject.Find("foresound"); 
+		ForSound sound = for_sound.GetComponent<ForSound>();
+		sound.button_click ();
 	}
 
 	IEnumerator bannerAdd ()

@@ -19,10 +19,10 @@ public class main_page : MonoBehaviour {
 			}
 
 			// Needs an object named foresound carrying ForSound.
-			GameObject ad = GameObject.Find ("foresound");
-			ForSound sound_ad = ad.GetComponent<ForSound> ();
-			sound_ad.splash_Sound ();
-			sound_ad.playarea_Sound_off ();
+			GameObject for_sound = GameObject.Find ("foresound");
+			ForSound sound = for_sound.GetComponent<ForSound> ();
+			sound.splash_Sound ();
+			sound.playarea_Sound_off ();
 			PlayerPrefs.SetInt ("check_playarea", 50);
 		}
 		// Each setting has an on and off image; exactly one is shown.
@@ -35,16 +35,16 @@ public class main_page : MonoBehaviour {
 		}
 		// Music setting 1 plays the menu music and stops the play-area music.
 		if (PlayerPrefs.GetInt ("check_music") == 1) {
-			GameObject splash = GameObject.Find ("foresound");
-			ForSound sound = splash.GetComponent<ForSound> ();
+			GameObject for_sound = GameObject.Find ("foresound");
+			ForSound sound = for_sound.GetComponent<ForSound> ();
 			sound.splash_Sound ();
 			sound.playarea_Sound_off ();
 			mon.enabled=true;
 			moff.enabled = false;
 		} else {
-			GameObject ai = GameObject.Find ("foresound");
-			ForSound addd = ai.GetComponent<ForSound> ();
-			addd.playarea_Sound_off ();
+			GameObject for_sound = GameObject.Find ("foresound");
+			ForSound sound = for_sound.GetComponent<ForSound> ();
+			sound.playarea_Sound_off ();
 			moff.enabled = true;
 			mon.enabled = false;
 		}
@@ -73,10 +73,10 @@ public class main_page : MonoBehaviour {
 		PlayerPrefs.SetInt ("check_sound", 0);
 	}
 	public void mon_bt(){
-		GameObject aud = GameObject.Find ("foresound");
-		ForSound sound_ad = aud.GetComponent<ForSound> ();
-		sound_ad.splash_Sound ();
-		sound_ad.playarea_Sound_off ();
+		GameObject for_sound = GameObject.Find ("foresound");
+		ForSound sound = for_sound.GetComponent<ForSound> ();
+		sound.splash_Sound ();
+		sound.playarea_Sound_off ();
 		mon.enabled = true;
 		moff.enabled = false;
 		PlayerPrefs.SetInt ("check_music", 1);
@@ -85,10 +85,10 @@ public class main_page : MonoBehaviour {
 	/// Turning music off stops both tracks.
 	/// </summary>
 	public void moff_bt(){
-		GameObject aud = GameObject.Find ("foresound");
-		ForSound sound_ad = aud.GetComponent<ForSound> ();
-		sound_ad.splash_Sound_off ();
-		sound_ad.playarea_Sound_off ();
+		GameObject for_sound = GameObject.Find ("foresound");
+		ForSound sound = for_sound.GetComponent<ForSound> ();
+		sound.splash_Sound_off ();
+		sound.playarea_Sound_off ();
 		moff.enabled = true;
 		mon.enabled = false;
 		PlayerPrefs.SetInt ("check_music", 0);
@@ -117,9 +117,9 @@ public class main_page : MonoBehaviour {
 		Application.OpenURL ("https://play.google.com/store/apps/developer?id=Sample+Developer");
 	}
 	public void button_sound(){
-		GameObject ai = GameObject.Find ("foresound");
-		ForSound addd = ai.GetComponent<ForSound> ();
-		addd.button_click ();
+		GameObject for_sound = GameObject.Find ("foresound");
+		ForSound sound = for_sound.GetComponent<ForSound> ();
+		sound.button_click ();
 	}
 	IEnumerator bannerAdd(){
 		yield return new WaitForSeconds (0.5f);

@@ -101,9 +101,9 @@ public class store_sc : MonoBehaviour
 		button_sound ();
 		// Requires an object named "forAdd" carrying GoogleMobileAdsDemoScript in the scene;
 		// otherwise Find returns null and this throws before the scene loads.
-		GameObject foradd = GameObject.Find ("forAdd");
-		GoogleMobileAdsDemoScript dd = foradd.GetComponent<GoogleMobileAdsDemoScript> ();
-		dd.showI ();
+		GameObject banner = GameObject.Find ("forAdd");
+		GoogleMobileAdsDemoScript script = banner.GetComponent<GoogleMobileAdsDemoScript> ();
+		script.showI ();
 		Application.LoadLevel ("splash");
 	}
 
@@ -143,7 +143,7 @@ public class store_sc : MonoBehaviour
 		// Requires an object named "foresound" with a ForSound component, or every button handler
 		// throws.
 		GameObject for_sound = GameObject.Find ("foresound");
-		ForSound for_ = for_sound.GetComponent<ForSound> ();
-		for_.button_click ();
+		ForSound sound = for_sound.GetComponent<ForSound> ();
+		sound.button_click ();
 	}
 }
