@@ -21,7 +21,7 @@ public class Runbullet : MonoBehaviour
 	public AudioClip soundFire;
 	public GameObject machinerota;
 	private int MyBullet = 10;
-	private int FireTime;
+	private int cooldown;
 	private Rigidbody instantiatedProjectile;
 	public static GameObject target = null;
 	public static bool locked1;
@@ -54,7 +54,7 @@ public class Runbullet : MonoBehaviour
 		
 		// Locking is tried only outside the rocket cooldown. A hit on anything not tagged target
 		// shows scope1.
-		if(FireTime == 0)
+		if(cooldown == 0)
 		{
 			if(hit.collider.gameObject.tag == "target")
 			{
@@ -82,7 +82,7 @@ public class Runbullet : MonoBehaviour
 		{
 			MyBullet = 10;
 		}
-		// Holding F calls fireBullet every frame. The FireTime check limits rockets to one per
+		// Holding F calls fireBullet every frame. The cooldown check limits rockets to one per
 		// cooldown.
 		if(Input.GetKey(KeyCode.F))
 		{
@@ -100,7 +100,7 @@ public class Runbullet : MonoBehaviour
 	{
 			// A rocket needs rocket mode, no cooldown and ammo above 0. Ammo is spent before the
 			// coroutine starts.
-			if(PlayerPrefs.GetInt("swapgun")== 1 && FireTime == 0 && PlayerPrefs.GetInt("rocketammo") > 0)
+			if(PlayerPrefs.GetInt("swapgun")== 1 && cooldown == 0 && PlayerPrefs.GetInt("rocketammo") > 0)
 			{
 			PlayerPrefs.SetInt("rocketammo", ((PlayerPrefs.GetInt("rocketammo"))-1));
 			StartCoroutine("goRealBulet2");
@@ -156,11 +156,11 @@ public class Runbullet : MonoBehaviour
 			instantiatedProjectile.rigidbody.AddForce(-transform.right *2);
 			instantiatedProjectile.velocity = transform.TransformDirection(new Vector3(0, 2, 60));
 		}
-		// FireTime 1 blocks both firing and lock checks until timeScale is restored.
-		FireTime = 1;
+		// A cooldown of 1 blocks both firing and lock checks until timeScale is restored.
+		cooldown = 1;
 		yield return new WaitForSeconds(1);
 		Time.timeScale = 1f;
-		FireTime = 0;
+		cooldown = 0;
 		
 	}
 	

@@ -4,7 +4,7 @@ using UnityEngine;
 
 public class enemyhealth : MonoBehaviour {
 	public Animation enemy;
-	private int killed=5;
+	private int health=5;
 	private bool dead;
 	public GameObject ea;
 
@@ -13,9 +13,9 @@ public class enemyhealth : MonoBehaviour {
 	/// </summary>
 	void OnCollisionEnter(Collision col){
 		if(col.gameObject.tag=="playerbullet"){
-			killed--;
+			health--;
 			Destroy (col.gameObject);
-			if (killed <= 0) {
+			if (health <= 0) {
 				// The dead flag keeps later hits from counting the kill or paying the 50 coins
 				// twice.
 				if (dead == false) {

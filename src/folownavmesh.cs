@@ -5,10 +5,10 @@ using UnityEngine;
 public class folownavmesh : MonoBehaviour {
 
 	public Transform[] randomrng;
-	private Transform[] player=new Transform[3];
+	private Transform[] waypoints=new Transform[3];
 	private bool trigg=false;
 	public float safeDist=15f;
-	private Transform player2;
+	private Transform lookTarget;
 	private float currentDist;
 	private float MoveSpeed=2;
 	private Vector3 target;
@@ -29,32 +29,32 @@ public class folownavmesh : MonoBehaviour {
 	void Start(){
 		agent = GetComponent <NavMeshAgent>();
 		// Starts patrolling at a random one of the three waypoints.
-		k = Random.Range(0,player.Length);
+		k = Random.Range(0,waypoints.Length);
 	}
 	/// <summary>
 	/// Waypoints are looked up by tag every frame; each tag must exist in the scene or Transform
 	/// access throws.
 	/// </summary>
 	void Update(){
-		player [0] = GameObject.FindWithTag ("tar1").transform;
-		player [1] = GameObject.FindWithTag ("tar2").transform;
-		player [2] = GameObject.FindWithTag ("tar3").transform;
-		player2 = GameObject.FindWithTag ("target").transform;
+		waypoints [0] = GameObject.FindWithTag ("tar1").transform;
+		waypoints [1] = GameObject.FindWithTag ("tar2").transform;
+		waypoints [2] = GameObject.FindWithTag ("tar3").transform;
+		lookTarget = GameObject.FindWithTag ("target").transform;
 		// Once all waypoints are passed, k resets to 0 only when loop is true; otherwise patrol
 		// stops.
-		if (k < player.Length) {
+		if (k < waypoints.Length) {
 			patrol ();
-			transform.LookAt (player2);
+			transform.LookAt (lookTarget);
 		} else if (loop == true) {
 			k = 0;
 		}
 	
 	}
 	void patrol(){
-		target = player [k].position;
+		target = waypoints [k].position;
 		target.y = transform.position.y;
 		MoveDirection = target - transform.position;
-		currentDist = Vector3.Distance (transform.position, player [k].position);
+		currentDist = Vector3.Distance (transform.position, waypoints [k].position);
 		// The enemy reacts only to a waypoint within safeDist.
 		if (currentDist < safeDist) {
 
@@ -62,7 +62,7 @@ public class folownavmesh : MonoBehaviour {
 			// the firing clip.
 			if (MoveDirection.magnitude > 0.5f) {
 				enemy.animation.Play ("run");
-				agent.SetDestination (player [k].position);
+				agent.SetDestination (waypoints [k].position);
 
 				// Stop the AI from trying to control direction
 				agent.updateRotation = false;

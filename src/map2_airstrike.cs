@@ -4,7 +4,7 @@ public class map2_airstrike : MonoBehaviour
 {
 	
 	// Use this for initialization
-	private Vector3 abc;
+	private Vector3 startpos;
 	public static int planekill;
 	public GameObject airmain;
 	void Start () 
@@ -14,7 +14,7 @@ public class map2_airstrike : MonoBehaviour
 		airmain.SetActive(true);
 		planekill = 0;
 		transform.rotation = Quaternion.Euler (0, 90, 0);
-		abc = transform.position;
+		startpos = transform.position;
 	}
 	
 	
@@ -27,8 +27,8 @@ public class map2_airstrike : MonoBehaviour
 		// then hides itself.
 		if(transform.position.x > 100)
 		{
-		abc.z =Random.Range (7.0f,10);
-		transform.position = abc;
+		startpos.z =Random.Range (7.0f,10);
+		transform.position = startpos;
 		gameObject.SetActive (false);
 		}
 		

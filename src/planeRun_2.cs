@@ -3,7 +3,7 @@ using System.Collections;
 
 public class planeRun_2 : MonoBehaviour 
 {
-	private Vector3 abc;
+	private Vector3 startpos;
 	public static int planekill;
 	// Use this for initialization
 	void Start () 
@@ -11,7 +11,7 @@ public class planeRun_2 : MonoBehaviour
 		// planekill is static, so every planeRun_2 shares one count, and each Start resets it.
 		planekill = 0;
 		transform.rotation = Quaternion.Euler (0, 180, 0);
-		abc = transform.position;
+		startpos = transform.position;
 
 	}
 	
@@ -24,8 +24,8 @@ public class planeRun_2 : MonoBehaviour
 		// It stays active and keeps flying.
 		if(transform.position.z < -100)
 		{
-			abc.x =Random.Range ( -3.5f, 2.1f);
-			transform.position = abc;
+			startpos.x =Random.Range ( -3.5f, 2.1f);
+			transform.position = startpos;
 		}
 
 	}

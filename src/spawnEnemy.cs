@@ -8,8 +8,8 @@ using System.Collections;
 /// and "map" selects map 1 or map 2. Any other map value makes every spawn method place nothing.
 /// </summary>
 public class spawnEnemy : MonoBehaviour {
-	int i;
-	int k;
+	int level;
+	int level_number;
 	public board br;
 	public Canvas levelcomplite;
 	public Canvas levelfailed;
@@ -32,8 +32,8 @@ public class spawnEnemy : MonoBehaviour {
 		missioncanvas.enabled = true;
 		// The stored level is zero-based, while the mission screen shows a one-based number. For
 		// example, a "Level" of 4 shows "5".
-		k = PlayerPrefs.GetInt ("Level") + 1;
-		missiontxt.text = "" + k;
+		level_number = PlayerPrefs.GetInt ("Level") + 1;
+		missiontxt.text = "" + level_number;
 
 	}
 
@@ -42,8 +42,8 @@ public class spawnEnemy : MonoBehaviour {
 	/// level. Index 0 calls Level1, index 19 calls Level20, and so on.
 	/// </summary>
 	public void mission(){
-		i = PlayerPrefs.GetInt ("Level");
-		switch (i) {
+		level = PlayerPrefs.GetInt ("Level");
+		switch (level) {
 		case 0:
 			// Clears the once-only flag for this level so the special wave in Update can fire
 			// again on this play. Update sets it to 100 after that wave starts.
