@@ -87,11 +87,11 @@ public class Enemyai : MonoBehaviour
 		ForSound sound = for_sound.GetComponent<ForSound>();
 		sound.terrist_sound ();
 
-		Quaternion plushRot = Quaternion.Euler (Muzzlepos.transform.eulerAngles.x + 90, Muzzlepos.transform.eulerAngles.y, Muzzlepos.transform.eulerAngles.z);
-		GameObject newMuzzleFlash = Instantiate(muzzle, Muzzlepos.transform.position, plushRot) as GameObject;
+		Quaternion flashRot = Quaternion.Euler (Muzzlepos.transform.eulerAngles.x + 90, Muzzlepos.transform.eulerAngles.y, Muzzlepos.transform.eulerAngles.z);
+		GameObject newMuzzleFlash = Instantiate(muzzle, Muzzlepos.transform.position, flashRot) as GameObject;
 		// The integer Random.Range excludes its max, so the index stays within materials. An empty
 		// array leaves no valid index.
-		int materialId = Mathf.RoundToInt(Random.Range(0,materials.Length));
+		int materialId = Random.Range(0,materials.Length);
 		newMuzzleFlash.renderer.material = materials[materialId];
 		// Parenting makes the flash follow the enemy.
 		newMuzzleFlash.transform.parent = gameObject.transform;

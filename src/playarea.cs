@@ -11,8 +11,8 @@ public class playarea : MonoBehaviour {
 
 		// "mygun" indexes Gun; a stored value outside the array length throws. A missing key reads
 		// as 0, the first gun.
-		int v = PlayerPrefs.GetInt("mygun");
-		Gun[v].SetActive(true);
+		int mygun = PlayerPrefs.GetInt("mygun");
+		Gun[mygun].SetActive(true);
 	
 	}
 // Update is called once per frame

@@ -6,8 +6,8 @@ public class stoore : MonoBehaviour {
 	public Text coin;
 	// Use this for initialization
 	void Start () {
-		int point=PlayerPrefs.GetInt("totalcoin");
-		coin.text=string.Empty+point.ToString();
+		int coins=PlayerPrefs.GetInt("totalcoin");
+		coin.text=string.Empty+coins.ToString();
 	}
 	
 	// Update is called once per frame

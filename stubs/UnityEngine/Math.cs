@@ -151,8 +151,6 @@ namespace UnityEngine
 	public static class Mathf
 	{
 		public const float Infinity = float.PositiveInfinity;
-
-		public static int RoundToInt(float f) { return (int)Math.Round(f); }
 	}
 
 	public static class Random
